@@ -1,5 +1,5 @@
 using System;
-using Jalvefen.Multihub.Info.InfoManager.Get.InfoResponse;
+using Jalvefen.Multihub.Info.InfoManager;
 
 namespace Jalvefen.Multihub.Info.InfoManager
 { 

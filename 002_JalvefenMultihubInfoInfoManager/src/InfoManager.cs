@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Text;
 using System.Threading;
-using static LibVciInterfaceCommandWrapper;
+using static Jalvefen.NextGenComponents.PHP.Connectors.LibVciInterfaceCommandWrapper;
 
 namespace Jalvefen.Multihub.Info.InfoManager
 {
@@ -34,7 +34,7 @@ namespace Jalvefen.Multihub.Info.InfoManager
         }
 
         /// <summary>
-        /// Only HTTP_SUCCESS counts as valid; numbers outside the enum are logged separately from
+        /// Only NoError counts as valid; numbers outside the enum are logged separately from
         /// defined failure codes.
         /// </summary>
         private bool IsValidResponse(HttpResultEnum response)
@@ -44,7 +44,7 @@ namespace Jalvefen.Multihub.Info.InfoManager
             {
                 switch (response)
                 {
-                    case HttpResultEnum.HTTP_SUCCESS:
+                    case HttpResultEnum.NoError:
                         result = true;
                         break;
                     default:

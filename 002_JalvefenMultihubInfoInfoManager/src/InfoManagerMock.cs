@@ -17,11 +17,11 @@ namespace Jalvefen.Multihub.Info.InfoManager
 
         public bool Get(out InfoResponse info)
         {
-            List<FirmwareEntry> firmwares = new List<FirmwareEntry>();
-            firmwares.Add(new FirmwareEntry("0x89bd535f", "0x8000000", "5", "1.0.6.0"));
-            firmwares.Add(new FirmwareEntry("0x20c561f7", "0x81c0000", "4", "1.0.2.0"));
-            firmwares.Add(new FirmwareEntry("0x24285df", "0x810c000", "3", "2.0.4.1"));
-            firmwares.Add(new FirmwareEntry("0xafa9dd58", "0x8060000", "1", "1.0.22.0"));
+            List<Fw> firmwares = new List<Fw>();
+            firmwares.Add(new Fw("0x89bd535f", "0x8000000", "5", "1.0.6.0"));
+            firmwares.Add(new Fw("0x20c561f7", "0x81c0000", "4", "1.0.2.0"));
+            firmwares.Add(new Fw("0x24285df", "0x810c000", "3", "2.0.4.1"));
+            firmwares.Add(new Fw("0xafa9dd58", "0x8060000", "1", "1.0.22.0"));
 
             // DeviceSerial, Serial and the SSID suffix share one value, matching the shape a real
             // device reports.

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Jalvefen.NextGenComponents.PHP.Connectors;
 
 namespace Jalvefen.Multihub.Warranty.WarrantyManager
 {
@@ -47,7 +48,7 @@ namespace Jalvefen.Multihub.Warranty.WarrantyManager
             if (Enum.IsDefined(typeof(LibVciInterfaceCommandWrapper.HttpResultEnum), response))
             {
                 LibVciInterfaceCommandWrapper.HttpResultEnum result = (LibVciInterfaceCommandWrapper.HttpResultEnum)response;
-                if (result == LibVciInterfaceCommandWrapper.HttpResultEnum.HTTP_RESULT_OK)
+                if (result == LibVciInterfaceCommandWrapper.HttpResultEnum.NoError)
                 {
                     retValue = true;
                 }
