@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Resources;
 using System.Globalization;
 using Jalvefen.Passthru.Utility.Classes.Passthru;
+using Jalvefen.Passthru.VciDetector;
 
 namespace Jalvefen.Passthru.Utility
 {
@@ -19,7 +20,7 @@ namespace Jalvefen.Passthru.Utility
         public static ResourceManager CurrentResourceManager = null;
         public static CultureInfo CurrentCultureInfo = null;
         public static ApplicationStates ApplicationState = ApplicationStates.Unknown;
-        public static VCIInfo CurrentVCIInfo = new VCIInfo();
+        public static VciInfo CurrentVCIInfo = new VciInfo();
         public static PassthruDevice CurrentPassthruDevice = null;
         
         public static FirmwareVersion PassthruFirmwareAvailable = new FirmwareVersion();
@@ -28,7 +29,7 @@ namespace Jalvefen.Passthru.Utility
         public static string LONG_TEXT = @"Gioele era un grosso orso, molto goloso e altrettanto pigro.Abitava nella pineta Lungomare e trascorreva i suoi pomeriggi sparapanzato al sole, il grande cappello di paglia calato sul naso.La sua vera passione, pero', era il miele: come e dove riuscisse sempre a trovarne, nessuno sapeva dire, benche' le sue scorpacciate fossero proverbiali.";
         
         public static string HKEY_CURRENT_USER_PASSTHRU = @"SOFTWARE\JALVEFEN S.p.A.\PassThruSupport.04.04\Diag Jalvefen - 2.0";
-        public static string HKEY_CURRENT_USER_PASSTHRU_FULLPATH = System.IO.Path.Combine(@"HKEY_CURRENT_USER", HKEY_CURRENT_USER_PASSTHRU);
+        public static string HKEY_CURRENT_USER_PASSTHRU_FULLPATH = @"HKEY_CURRENT_USER\" + HKEY_CURRENT_USER_PASSTHRU;
 
 
         public class Path

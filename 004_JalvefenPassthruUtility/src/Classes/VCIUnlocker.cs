@@ -46,7 +46,7 @@ namespace Jalvefen.Passthru.Utility.Classes
             unlockCode = string.Empty;
             try
             {
-                WSUpdateInstruments ws = new WSUpdateInstruments();
+                WSUpdateInstruments.WSUpdateInstruments ws = new WSUpdateInstruments.WSUpdateInstruments();
                 DateTime tempo = DateTime.Now;
                 string xmlSerialNumber = tempo.ToString("yyyyMMdd") + tempo.ToString("HHmmss");
                 string Token = GetToken(serialNumber, xmlSerialNumber, password);

@@ -11,6 +11,7 @@ using Jalvefen.Passthru.Utility;
 
 using Jalvefen.Passthru.Utility.Classes;
 using Jalvefen.Passthru.Utility.Forms;
+using Jalvefen.Passthru.VciDetector;
 
 using Action = System.Action;
 
@@ -519,7 +520,7 @@ namespace Jalvefen.Passthru.Utility.Forms
             if(setUpdateModeResult)
             {
                 UpdateVCIStatus(
-                    VCIInfo.VCIModes.Boot
+                    VciInfo.VciModes.Boot
                 );
             }
         }
@@ -601,7 +602,7 @@ namespace Jalvefen.Passthru.Utility.Forms
             if(passthruInfo.PassThruStatus == Classes.Passthru.PassThruStatus.NoError)
             {
                 UpdateVCIStatus(
-                    VCIInfo.VCIModes.Passthru
+                    VciInfo.VciModes.Passthru
                 );
 
                 UpdatePassThruInfo(
@@ -860,7 +861,7 @@ namespace Jalvefen.Passthru.Utility.Forms
                 PublicMembers.CurrentVCIInfo.SerialNumber;
 
             lblHardwareRevision.Text =
-                PublicMembers.CurrentVCIInfo.HardwareRevision().ToString();
+                PublicMembers.CurrentVCIInfo.HardwareRevision.ToString();
 
             // Both CAN icons come from one check, which has three outcomes: true shows the done
             // icon, false shows the clear icon, and anything else shows the remove icon.
@@ -1087,24 +1088,24 @@ namespace Jalvefen.Passthru.Utility.Forms
                 TAG
             ));
 
-            // extra must be a boxed VCIInfo.VCIModes, so a null or a value of another type throws
+            // extra must be a boxed VciInfo.VciModes, so a null or a value of another type throws
             // here.
-            PublicMembers.CurrentVCIInfo.VCIMode = (VCIInfo.VCIModes) extra;
+            PublicMembers.CurrentVCIInfo.VciMode = (VciInfo.VciModes) extra;
 
             lblStatus.Text =
-                GetStatusDescription(PublicMembers.CurrentVCIInfo.VCIMode);
+                GetStatusDescription(PublicMembers.CurrentVCIInfo.VciMode);
 
-            switch(PublicMembers.CurrentVCIInfo.VCIMode)
+            switch(PublicMembers.CurrentVCIInfo.VciMode)
             {
-            case VCIInfo.VCIModes.Boot:
+            case VciInfo.VciModes.Boot:
                 lblStatus.ForeColor = System.Drawing.Color.Red;
                 break;
 
-            case VCIInfo.VCIModes.Diagnosis:
+            case VciInfo.VciModes.Diagnosis:
                 lblStatus.ForeColor = System.Drawing.Color.ForestGreen;
                 break;
 
-            case VCIInfo.VCIModes.Passthru:
+            case VciInfo.VciModes.Passthru:
                 lblStatus.ForeColor = System.Drawing.Color.DodgerBlue;
                 break;
 
@@ -1210,7 +1211,7 @@ namespace Jalvefen.Passthru.Utility.Forms
 
             // 460800 baud, 8 data bits, no parity, one stop bit, no handshake.
             vciInfoReader.Open(
-                PublicMembers.CurrentVCIInfo.COMPort,
+                PublicMembers.CurrentVCIInfo.ComPort,
                 460800,
                 Parity.None,
                 StopBits.One,
@@ -1305,19 +1306,18 @@ namespace Jalvefen.Passthru.Utility.Forms
 
             switch(result)
             {
-            // These results show no message. Unknown and any value not listed also fall through to
+            // Success shows no message. Unknown and any value not listed also fall through to
             // the default with no message.
-            case VCIUnlocker.Results.SuccessWithUnlockCode:
-            case VCIUnlocker.Results.SuccessWithNoUnlockCodeNeeded:
+            case VCIUnlocker.Results.Success:
                 break;
 
-            case VCIUnlocker.Results.NetworkNotConnected:
-            case VCIUnlocker.Results.ErrorInternal:
-            case VCIUnlocker.Results.ErrorSerialNumberUnknown:
-            case VCIUnlocker.Results.RequestAlreadyProcessed:
-            case VCIUnlocker.Results.RequestNotFor32BitsV2VCI:
-            case VCIUnlocker.Results.WrongRequestFormat:
-            case VCIUnlocker.Results.MaximumNumberOfTriesReached:
+            case VCIUnlocker.Results.ToolNotFound:
+            case VCIUnlocker.Results.ToolNotAssigned:
+            case VCIUnlocker.Results.EmptyResponse:
+            case VCIUnlocker.Results.UnexpectedError:
+            case VCIUnlocker.Results.TokenError:
+            case VCIUnlocker.Results.UnhandledError:
+            case VCIUnlocker.Results.Failed:
                 errorMessage =
                     string.Format(
                         Helper.GetStringEx("IDS_UNLOCK_CODE_REQUEST_FAILED"),
@@ -1404,7 +1404,7 @@ namespace Jalvefen.Passthru.Utility.Forms
         }
 
         private string GetStatusDescription(
-            VCIInfo.VCIModes vciMode
+            VciInfo.VciModes vciMode
         )
         {
             string statusDescription = "--";
@@ -1417,14 +1417,14 @@ namespace Jalvefen.Passthru.Utility.Forms
 
             switch(vciMode)
             {
-            case VCIInfo.VCIModes.Boot:
+            case VciInfo.VciModes.Boot:
 
                 statusDescription =
                     Helper.GetStringEx("IDS_VCI_BOOT");
 
                 break;
 
-            case VCIInfo.VCIModes.Diagnosis:
+            case VciInfo.VciModes.Diagnosis:
 
                 statusDescription =
                     Helper.GetStringEx("IDS_VCI_DIAGNOSIS");
@@ -1433,12 +1433,12 @@ namespace Jalvefen.Passthru.Utility.Forms
 
             // An unconfirmed pass-thru mode has no text of its own; the label shows "--" until the
             // library answers.
-            case VCIInfo.VCIModes.PassthruSupposed:
+            case VciInfo.VciModes.PassthruSupposed:
 
                 statusDescription = "--";
                 break;
 
-            case VCIInfo.VCIModes.Passthru:
+            case VciInfo.VciModes.Passthru:
 
                 statusDescription =
                     Helper.GetStringEx("IDS_VCI_PASSTHRU");
@@ -1534,17 +1534,17 @@ namespace Jalvefen.Passthru.Utility.Forms
                 // Only Boot, Diagnosis and PassthruSupposed are handled here. Passthru does not
                 // arrive from UpdateDevice, which turns it into PassthruSupposed before entering
                 // GET_INFO.
-                switch(PublicMembers.CurrentVCIInfo.VCIMode)
+                switch(PublicMembers.CurrentVCIInfo.VciMode)
                 {
-                case VCIInfo.VCIModes.Boot:
+                case VciInfo.VciModes.Boot:
 
                     CurrentState = StateMachine.READY;
                     ProcessState(DEFAULT_STATE_DELAY);
 
                     break;
 
-                case VCIInfo.VCIModes.Diagnosis:
-                case VCIInfo.VCIModes.PassthruSupposed:
+                case VciInfo.VciModes.Diagnosis:
+                case VciInfo.VciModes.PassthruSupposed:
 
                     CurrentState = StateMachine.VCI_INFO_REQUEST;
                     ProcessState(DEFAULT_STATE_DELAY);
@@ -1574,8 +1574,8 @@ namespace Jalvefen.Passthru.Utility.Forms
 
                 // Only a device whose pass-thru mode is still unconfirmed goes on to ask the
                 // pass-thru library; every other mode ends here.
-                if(PublicMembers.CurrentVCIInfo.VCIMode ==
-                    VCIInfo.VCIModes.PassthruSupposed)
+                if(PublicMembers.CurrentVCIInfo.VciMode ==
+                    VciInfo.VciModes.PassthruSupposed)
                 {
                     CurrentState = StateMachine.PASSTHRU_INFO_REQUEST;
                 }
@@ -1616,8 +1616,8 @@ namespace Jalvefen.Passthru.Utility.Forms
 
                 // A device already in Boot mode needs no mode switch, so installation starts
                 // directly.
-                if(PublicMembers.CurrentVCIInfo.VCIMode ==
-                    VCIInfo.VCIModes.Boot)
+                if(PublicMembers.CurrentVCIInfo.VciMode ==
+                    VciInfo.VciModes.Boot)
                 {
                     CurrentState = StateMachine.INSTALL_FIRMWARE;
                     ProcessState(DEFAULT_STATE_DELAY);
@@ -1697,8 +1697,8 @@ namespace Jalvefen.Passthru.Utility.Forms
         private void ManageBootState()
         {
             // Show boot warning
-            if(PublicMembers.CurrentVCIInfo.VCIMode ==
-                VCIInfo.VCIModes.Boot)
+            if(PublicMembers.CurrentVCIInfo.VciMode ==
+                VciInfo.VciModes.Boot)
             {
                 string warning = string.Format(
                     Helper.GetStringEx("IDS_INSTALL_FIRMWARE_REQUIRED"),
@@ -2405,17 +2405,17 @@ namespace Jalvefen.Passthru.Utility.Forms
                 PublicMembers.CurrentVCIInfo.Name;
 
             // Vci must be Passthru supposed at the beginning
-            if(PublicMembers.CurrentVCIInfo.VCIMode ==
-                VCIInfo.VCIModes.Passthru)
+            if(PublicMembers.CurrentVCIInfo.VciMode ==
+                VciInfo.VciModes.Passthru)
             {
                 // A Passthru mode from discovery is downgraded to PassthruSupposed. Only a NoError
                 // answer from the pass-thru library confirms it again, in
                 // PassthruInfoReader_PassthruInfoReceived.
-                PublicMembers.CurrentVCIInfo.VCIMode =
-                    VCIInfo.VCIModes.PassthruSupposed;
+                PublicMembers.CurrentVCIInfo.VciMode =
+                    VciInfo.VciModes.PassthruSupposed;
             }
 
-            UpdateVCIStatus(PublicMembers.CurrentVCIInfo.VCIMode);
+            UpdateVCIStatus(PublicMembers.CurrentVCIInfo.VciMode);
 
             // Start update procedure
             CurrentState = StateMachine.GET_INFO;
@@ -2497,7 +2497,7 @@ namespace Jalvefen.Passthru.Utility.Forms
             );
 
             UpdateVCIStatus(
-                PublicMembers.CurrentVCIInfo.VCIMode
+                PublicMembers.CurrentVCIInfo.VciMode
             );
         }
 

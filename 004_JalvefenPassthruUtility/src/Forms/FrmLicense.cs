@@ -92,7 +92,7 @@ namespace Jalvefen.Passthru.Utility.Forms
 
       // The await resumes on the UI synchronization context, so the RichTextBox is set on its own
       // thread. "en-GB" is passed alongside the user's culture name.
-      rtxbLicense.Text = await License.ReadLicenseAsync(PublicMembers.CurrentPassthruDevice.FunctionLibrary_path, PublicMembers.CurrentCultureInfo.Name, "en-GB");
+      rtxbLicense.Text = await License.ReadLicenseAsync(PublicMembers.CurrentPassthruDevice.FunctionLibrary, PublicMembers.CurrentCultureInfo.Name, "en-GB");
     }
 
     #endregion

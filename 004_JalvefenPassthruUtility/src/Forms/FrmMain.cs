@@ -16,6 +16,7 @@ using Microsoft.Win32;
 using Jalvefen.Passthru.Utility.Classes;
 using Jalvefen.Passthru.Utility.Classes.Passthru;
 using Jalvefen.Passthru.Utility.Properties;
+using Jalvefen.Passthru.VciDetector;
 
 namespace Jalvefen.Passthru.Utility.Forms
 {
@@ -23,7 +24,7 @@ namespace Jalvefen.Passthru.Utility.Forms
    {
       #region attributi
       private string TAG = string.Empty;
-      private VCIDetector vciDetector;
+      private IVciDetector vciDetector;
       private FrmDevice frmDevice;
       private FrmPassthru frmPassthru;
       private FrmSettings frmSettings;
@@ -217,7 +218,7 @@ namespace Jalvefen.Passthru.Utility.Forms
       /// Also called directly by the frmDevice handlers. Discovery is always stopped, the layout
       /// goes back to waiting and discovery starts again.
       /// </summary>
-      private void VciDetector_ErrorReceived(VCIDetector.DetectErrors detectError)
+      private void VciDetector_ErrorReceived(DetectErrors detectError)
       {
          vciDetector.StopDiscovery();
          // The layout changes only on the transition, so repeated errors do not hide and clear the
@@ -229,11 +230,11 @@ namespace Jalvefen.Passthru.Utility.Forms
          }
          switch (detectError)
          {
-            case VCIDetector.DetectErrors.NoVCI:
+            case DetectErrors.NoVci:
                break;
-            case VCIDetector.DetectErrors.TooMuchVci:
-            case VCIDetector.DetectErrors.ManyVciInvalid:
-            case VCIDetector.DetectErrors.ManyVciValid:
+            case DetectErrors.TooMuchBootVci:
+            case DetectErrors.TooMuchSerialPortVci:
+            case DetectErrors.TooMuchHidVci:
                // Invoke is synchronous, so discovery restarts only after the user closes the
                // warning.
                Invoke(new Action(() => { Helper.ShowMessageBox(this, Helper.GetStringEx("IDS_TOO_MUCH_VCI_DETECTED", ""), Helper.GetStringEx("IDS_WARNING", ""), MessageBoxButtons.OK, MessageBoxIcon.Warning); }));
@@ -248,7 +249,7 @@ namespace Jalvefen.Passthru.Utility.Forms
       /// Only the first detection after WaitForVCI changes the layout; detections while connected
       /// are ignored.
       /// </summary>
-      private void VciDetector_VCIDetected(VCIInfo vciInfo)
+      private void VciDetector_VCIDetected(VciInfo vciInfo)
       {
          switch(PublicMembers.ApplicationState)
          {
@@ -301,13 +302,13 @@ namespace Jalvefen.Passthru.Utility.Forms
          Invoke(new Action(() => { SetUpdateProgress(0, 0); }));
          // A completed update is handled like a lost VCI: the app waits again and discovery
          // restarts, so the device is detected afresh.
-         VciDetector_ErrorReceived(VCIDetector.DetectErrors.NoVCI);
+         VciDetector_ErrorReceived(DetectErrors.NoVci);
       }
 
       private void FrmDevice_DisconnectRequest()
       {
          Log.Write(string.Format("(I) {0}, FrmDevice_DisconnectRequest()", TAG));
-         VciDetector_ErrorReceived(VCIDetector.DetectErrors.NoVCI);
+         VciDetector_ErrorReceived(DetectErrors.NoVci);
       }
       #endregion event handler del frmDevice
 
@@ -380,16 +381,16 @@ namespace Jalvefen.Passthru.Utility.Forms
       {
          bool status = false;
          Log.Write(string.Format("(I) {0}, ManageLicense()", TAG));
-         status = License.GetStatus(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH);
+         status = Classes.License.GetStatus(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH);
          if (status)
          {
             // The state is set before the detector exists, so its first events already see
             // WaitForVCI.
             PublicMembers.ApplicationState = ApplicationStates.WaitForVCI;
             SetLayout();
-            vciDetector = new VCIDetector();
+            vciDetector = VciDetectorFactory.CreateVciDetectorOnlyTxxCortex();
             vciDetector.ErrorReceived += VciDetector_ErrorReceived;
-            vciDetector.VCIDetected += VciDetector_VCIDetected;
+            vciDetector.VciDetected += VciDetector_VCIDetected;
             vciDetector.StartDiscovery(0);
          }
          else
@@ -500,7 +501,7 @@ namespace Jalvefen.Passthru.Utility.Forms
                   // accepted branch.
                   if (frm.ShowDialog() == DialogResult.OK)
                   {
-                     License.SetStatus(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH, true);
+                     Classes.License.SetStatus(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH, true);
                      ManageLicense();
                   }
                   else
