@@ -18,7 +18,7 @@ namespace Jalvefen.Tests
             string toMissing = Path.Combine(root, "missing", "fw.bin");
             string toB = Path.Combine(root, "b", "fw.bin");
 
-            int exitCode = TestProcess.RunMono("Jalvefen.Passthru.Utility.FirmwareSpreader.exe",
+            int exitCode = TestProcess.RunMono(Path.Combine(TestProcess.OutputFolder, "Jalvefen.Passthru.Utility.FirmwareSpreader.exe"),
                 $"\"source={source}\" \"destinations={toA},{toMissing},{toB}\"", 60000);
 
             Assert.Equal(0, exitCode);
