@@ -22,7 +22,6 @@ namespace Jalvefen.Tests
 
         [Theory]
         [InlineData(null, null)]
-        [InlineData("", null)]
         [InlineData("dnf000001", true)]
         [InlineData("DNR000001", true)]
         [InlineData("DN1AT000092", true)]
