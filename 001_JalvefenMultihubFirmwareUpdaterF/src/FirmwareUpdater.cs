@@ -146,24 +146,25 @@ namespace Jalvefen.Multihub.FirmwareUpdater.FirmwareUpdater
             return false;
         }
 
-        private bool Fail(ErrorNotify.ErrorCodes code, string description)
+        private void Fail(ErrorNotify.ErrorCodes code, string description)
         {
             OnError(new ErrorNotify(code, description));
             OnMessage(new MessageNotify(MessageNotify.StatusEnum.Failed));
-            return false;
         }
 
-        private bool ExecuteUpdate(string filePath)
+        private void ExecuteUpdate(string filePath)
         {
             OnMessage(new MessageNotify(MessageNotify.StatusEnum.Upload));
             if (!Request("Upload", output => LibVciInterfaceCommand_UpdateUpload(IP_ADDRESS, CLIENT_ID, filePath, output, MAX_SIZE), out UploadResponse upload))
             {
-                return Fail(ErrorNotify.ErrorCodes.UploadFailed, upload?.Description ?? filePath);
+                Fail(ErrorNotify.ErrorCodes.UploadFailed, upload?.Description ?? filePath);
+                return;
             }
 
             if (!Request("Start", output => LibVciInterfaceCommand_UpdateStart(IP_ADDRESS, CLIENT_ID, output, MAX_SIZE), out CommonResponse start))
             {
-                return Fail(ErrorNotify.ErrorCodes.StartRequestFailed, start?.Description);
+                Fail(ErrorNotify.ErrorCodes.StartRequestFailed, start?.Description);
+                return;
             }
 
             StatusResponse status;
@@ -171,7 +172,8 @@ namespace Jalvefen.Multihub.FirmwareUpdater.FirmwareUpdater
             {
                 if (!Request("Status", output => LibVciInterfaceCommand_UpdateStatus(IP_ADDRESS, CLIENT_ID, output, MAX_SIZE), out status))
                 {
-                    return Fail(ErrorNotify.ErrorCodes.StatusRequestFailed, status?.Description);
+                    Fail(ErrorNotify.ErrorCodes.StatusRequestFailed, status?.Description);
+                    return;
                 }
                 OnMessage(new MessageNotify(MessageNotify.StatusEnum.Install, status.TotalSteps, status.Step, status.CurrentStepPercentage));
                 if (status.Status != (int)FwUpdateStatus.Success && status.Status != (int)FwUpdateStatus.Failure)
@@ -183,22 +185,23 @@ namespace Jalvefen.Multihub.FirmwareUpdater.FirmwareUpdater
             if (status.Status == (int)FwUpdateStatus.Failure)
             {
                 OnMessage(new MessageNotify(MessageNotify.StatusEnum.Failed));
-                return false;
+                return;
             }
 
             OnMessage(new MessageNotify(MessageNotify.StatusEnum.Reboot));
             if (!Request("Reboot", output => LibVciInterfaceCommand_InterfaceReboot(IP_ADDRESS, CLIENT_ID, false, output, MAX_SIZE), out RebootResponse reboot))
             {
-                return Fail(ErrorNotify.ErrorCodes.RebootRequestFailed, reboot?.Description);
+                Fail(ErrorNotify.ErrorCodes.RebootRequestFailed, reboot?.Description);
+                return;
             }
 
             if (!WaitForInterface())
             {
-                return Fail(ErrorNotify.ErrorCodes.PingRequestFailed, IP_ADDRESS);
+                Fail(ErrorNotify.ErrorCodes.PingRequestFailed, IP_ADDRESS);
+                return;
             }
 
             OnMessage(new MessageNotify(MessageNotify.StatusEnum.Completed));
-            return true;
         }
 
         /// <summary>
