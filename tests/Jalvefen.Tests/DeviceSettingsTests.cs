@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using Jalvefen.Passthru.Utility;
 using Jalvefen.Passthru.Utility.Classes;
@@ -50,20 +49,16 @@ namespace Jalvefen.Tests
         }
 
         [Fact]
-        public void TheBetaTesterChannelIsWrittenToCheckin2Ini()
+        public void TheUpdateTypeFollowsTheChannelInCheckin2Ini()
         {
             Assert.Equal(BetaTester.UpdateTypes.Release, BetaTester.GetUpdateType(KeyName));
 
-            Assert.True(BetaTester.SetBetaTester(KeyName, true));
-            Assert.True(BetaTester.IsBetaTester());
+            IniFileHelper.WriteValue("Net", "path", "/passthru/common_betatester", Checkin);
             Assert.Equal(BetaTester.UpdateTypes.Beta, BetaTester.GetUpdateType(KeyName));
 
             IniFileHelper.WriteValue("Net", "path", "/passthru/common_test", Checkin);
             Assert.Equal(BetaTester.UpdateTypes.Alfa, BetaTester.GetUpdateType(KeyName));
-
-            Assert.True(BetaTester.SetBetaTester(KeyName, false));
-            Assert.False(BetaTester.IsBetaTester());
-            Assert.Equal(new[] { "[Net]", "path=/passthru/common", "port=21", "[Log]", "path=/var/log" }, File.ReadAllLines(Checkin));
+            Assert.Equal(new[] { "[Net]", "path=/passthru/common_test", "port=21", "[Log]", "path=/var/log" }, File.ReadAllLines(Checkin));
         }
 
         [Fact]
@@ -76,34 +71,6 @@ namespace Jalvefen.Tests
             Assert.False(BetaTester.SetBetaTester(KeyName, true));
             Assert.False(BetaTester.IsBetaTester());
             Assert.False(File.Exists(Checkin));
-        }
-
-        [Fact]
-        public void TheUpdaterReportsWhetherAnUpdateWaitsOnTheChannel()
-        {
-            File.Copy(Path.Combine(TestProcess.OutputFolder, "PTUPdater.exe"), Path.Combine(UpdaterFolder, "PTUPdater.exe"));
-            Directory.CreateDirectory(Path.Combine(UpdaterFolder, "passthru", "common_betatester"));
-            File.WriteAllText(Path.Combine(UpdaterFolder, "passthru", "common_betatester", "setup.exe"), "update");
-            var exits = new BlockingCollection<PTUpdater.EXIT_CODES>();
-            PTUpdater.EventHandler_Exit onExit = exits.Add;
-            PTUpdater.Exit += onExit;
-            try
-            {
-                PTUpdater.EXIT_CODES exitCode;
-
-                Assert.True(PTUpdater.Start(KeyName));
-                Assert.True(exits.TryTake(out exitCode, 60000));
-                Assert.Equal(PTUpdater.EXIT_CODES.NO_UPDATE, exitCode);
-
-                BetaTester.SetBetaTester(KeyName, true);
-                Assert.True(PTUpdater.Start(KeyName));
-                Assert.True(exits.TryTake(out exitCode, 60000));
-                Assert.Equal(PTUpdater.EXIT_CODES.UPDATE_STARTED, exitCode);
-            }
-            finally
-            {
-                PTUpdater.Exit -= onExit;
-            }
         }
 
         [Fact]
@@ -126,17 +93,11 @@ namespace Jalvefen.Tests
         }
 
         [Fact]
-        public void TheLibraryLogSwitchAndFolderAreKeptForTheUser()
+        public void TheLibraryLogFolderIsKeptForTheUser()
         {
-            string logWrite = (string)Registry.GetValue(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH, "LogWrite", null);
             string logWritePath = (string)Registry.GetValue(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH, "LogWritePath", null);
             try
             {
-                Assert.True(LibraryLog.SetStatus(true));
-                Assert.True(LibraryLog.GetStatus());
-                Assert.True(LibraryLog.SetStatus(false));
-                Assert.False(LibraryLog.GetStatus());
-
                 Assert.True(LibraryLog.SetLogPath(folder));
                 Assert.Equal(folder, Registry.GetValue(PublicMembers.HKEY_CURRENT_USER_PASSTHRU_FULLPATH, "LogWritePath", null));
             }
@@ -144,21 +105,15 @@ namespace Jalvefen.Tests
             {
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(PublicMembers.HKEY_CURRENT_USER_PASSTHRU))
                 {
-                    Restore(key, "LogWrite", logWrite);
-                    Restore(key, "LogWritePath", logWritePath);
+                    if (logWritePath == null)
+                    {
+                        key.DeleteValue("LogWritePath", false);
+                    }
+                    else
+                    {
+                        key.SetValue("LogWritePath", logWritePath);
+                    }
                 }
-            }
-        }
-
-        private static void Restore(RegistryKey key, string name, string value)
-        {
-            if (value == null)
-            {
-                key.DeleteValue(name, false);
-            }
-            else
-            {
-                key.SetValue(name, value);
             }
         }
     }

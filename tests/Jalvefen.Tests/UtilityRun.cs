@@ -39,6 +39,14 @@ namespace Jalvefen.Tests
             }
         }
 
+        /// <summary>
+        /// Plugs or unplugs a VCI with the stand-in's command, for this run's home.
+        /// </summary>
+        public void Vci(string arguments)
+        {
+            Assert.Equal(0, TestProcess.RunMono(Path.Combine(TestProcess.OutputFolder, "Vci.exe"), arguments, 60000, SetEnvironment));
+        }
+
         private void SetEnvironment(ProcessStartInfo info)
         {
             info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
@@ -57,13 +65,14 @@ namespace Jalvefen.Tests
         }
 
         /// <summary>
-        /// The first window whose title matches the pattern, once it shows.
+        /// The first shown window whose title matches the pattern, once it shows; with dialog, only
+        /// a window of its own (a message box), not a control of the same text.
         /// </summary>
-        public string WaitForWindow(string titlePattern, int timeoutMs = 60000)
+        public string WaitForWindow(string titlePattern, int timeoutMs = 60000, bool dialog = false)
         {
             for (int waited = 0; waited < timeoutMs; waited += 250)
             {
-                string window = Xdotool("search --name \"" + titlePattern + "\"").Split('\n')[0].Trim();
+                string window = Search(titlePattern, dialog).Split('\n')[0].Trim();
                 if (window.Length > 0)
                 {
                     Thread.Sleep(500);
@@ -74,9 +83,14 @@ namespace Jalvefen.Tests
             throw new TimeoutException("no window \"" + titlePattern + "\"");
         }
 
-        public bool HasWindow(string titlePattern)
+        public bool HasWindow(string titlePattern, bool dialog = false)
         {
-            return Xdotool("search --name \"" + titlePattern + "\"").Trim().Length > 0;
+            return Search(titlePattern, dialog).Trim().Length > 0;
+        }
+
+        private static string Search(string titlePattern, bool dialog)
+        {
+            return Xdotool("search --onlyvisible " + (dialog ? "--maxdepth 1 " : "") + "--name \"" + titlePattern + "\"");
         }
 
         /// <summary>

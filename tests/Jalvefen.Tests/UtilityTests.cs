@@ -12,6 +12,7 @@ namespace Jalvefen.Tests
     {
         private const string Licence = "^Licence$";
         private const string WaitForVci = "^Connect the VCI to a USB port";
+        private const string VciPage = @"^USB Serial Port \(COM3\)$";
 
         private static void AcceptLicence(UtilityRun utility)
         {
@@ -20,6 +21,16 @@ namespace Jalvefen.Tests
         }
 
         private static string MainWindow(UtilityRun utility) => utility.WaitForWindow("^Jalvefen Pass-Thru Utility v");
+
+        /// <summary>
+        /// Plugs a VCI in boot mode, then waits for its page and answers the boot warning.
+        /// </summary>
+        private static void PlugAVciInBootMode(UtilityRun utility)
+        {
+            utility.Vci("plug boot");
+            utility.WaitForWindow(VciPage);
+            utility.Key(utility.WaitForWindow("^Warning$", dialog: true), "Return");
+        }
 
         [Fact]
         public void WithoutAPassthruDeviceTheUtilityShowsAnErrorAndExitsWithPassThruNotInstalled()
@@ -49,6 +60,7 @@ namespace Jalvefen.Tests
                 utility.SetMachineValue(UtilityRun.DeviceKey + @"\setup", "SetupMinor", "int", "13");
                 utility.SetMachineValue(UtilityRun.DeviceKey, "LogWrite", "string", "1");
                 utility.Start();
+                AcceptLicence(utility);
                 utility.WaitForWindow("^Setup v.3.13$");
 
                 utility.AssertUserValue("13", UtilityRun.UserKey + @"\setup", "SetupMinor");
@@ -148,6 +160,83 @@ namespace Jalvefen.Tests
                 utility.Click(main, 30, 13);
                 utility.Click(main, 63, 44);
                 utility.Key(utility.WaitForWindow("^Confirm exit$"), "Return");
+
+                Assert.Equal(0, utility.WaitForExit());
+            }
+        }
+
+        [Fact]
+        public void APluggedVciOpensItsPageUnpluggingWaitsAgainAndTwoVcisAreRefused()
+        {
+            using (var utility = new UtilityRun())
+            {
+                utility.Start();
+                AcceptLicence(utility);
+                PlugAVciInBootMode(utility);
+                utility.WaitForWindow("^Boot mode$");
+                Assert.False(utility.HasWindow(WaitForVci));
+
+                utility.Vci("unplug");
+                utility.WaitForWindow(WaitForVci);
+                Assert.False(utility.HasWindow(VciPage));
+
+                PlugAVciInBootMode(utility);
+                utility.Vci("plug passthru COM4");
+                utility.Key(utility.WaitForWindow("^Warning$", dialog: true), "Return");
+                Assert.True(utility.HasWindow(WaitForVci));
+                Assert.False(utility.HasWindow(VciPage));
+            }
+        }
+
+        [Fact]
+        public void ThePassthruDllPageShowsTheDeviceAndKeepsTheLibraryLogSwitchForTheUser()
+        {
+            using (var utility = new UtilityRun())
+            {
+                utility.Start();
+                AcceptLicence(utility);
+                PlugAVciInBootMode(utility);
+                string main = MainWindow(utility);
+                utility.Click(main, 105, 290);
+
+                utility.WaitForWindow("^JALVEFEN NAVIGATOR TXT, Jalvefen S.p.A.$");
+                utility.WaitForWindow("^" + Path.Combine(utility.Installation, "bin", "JalvefenNavigatorTxt.dll") + "$");
+                utility.WaitForWindow("^" + Path.Combine(utility.Installation, "bin", "JalvefenNavigatorTxtConfig.exe") + "$");
+                utility.Click(main, 300, 325);
+                utility.AssertUserValue("1", UtilityRun.UserKey, "LogWrite");
+                utility.Click(main, 300, 325);
+                utility.AssertUserValue("0", UtilityRun.UserKey, "LogWrite");
+            }
+        }
+
+        [Fact]
+        public void TheBetaTesterTickSetsTheChannelAndOnlyAStartedUpdateClosesTheUtility()
+        {
+            using (var utility = new UtilityRun())
+            {
+                string updater = Path.Combine(utility.Installation, "PTUpdater");
+                string checkin = Path.Combine(updater, "checkin2.ini");
+                utility.Start();
+                AcceptLicence(utility);
+                PlugAVciInBootMode(utility);
+                string main = MainWindow(utility);
+                utility.Click(main, 105, 450);
+
+                utility.Click(main, 320, 165);
+                utility.Key(utility.WaitForWindow("^Beta tester$", dialog: true), "Return");
+                Assert.Equal(new[] { "[Net]", "path=/passthru/common_betatester" }, File.ReadAllLines(checkin));
+                Thread.Sleep(5000);
+                Assert.True(utility.HasWindow("^Jalvefen Pass-Thru Utility v"));
+
+                utility.Click(main, 320, 165);
+                Thread.Sleep(1000);
+                Assert.False(utility.HasWindow("^Beta tester$", dialog: true));
+                Assert.Equal(new[] { "[Net]", "path=/passthru/common" }, File.ReadAllLines(checkin));
+
+                Directory.CreateDirectory(Path.Combine(updater, "passthru", "common_betatester"));
+                File.WriteAllText(Path.Combine(updater, "passthru", "common_betatester", "setup.exe"), "update");
+                utility.Click(main, 320, 165);
+                utility.Key(utility.WaitForWindow("^Beta tester$", dialog: true), "Return");
 
                 Assert.Equal(0, utility.WaitForExit());
             }

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using Jalvefen.Passthru.VciDetector;
 using Xunit;
 
@@ -40,6 +43,46 @@ namespace Jalvefen.Tests
             Assert.False(VciHelper.IsMultihub(new VciInfo { VID = "32B3", PID = "B2E2" }));
             Assert.False(VciHelper.IsMultihub(new VciInfo { VID = "0403", PID = "D1A6" }));
             Assert.False(VciHelper.IsMultihub(null));
+        }
+
+        /// <summary>
+        /// The detector as the Utility makes it, over the devices that the VCI stand-in plugs in a
+        /// home of the test's own.
+        /// </summary>
+        [Fact]
+        public void TheModeFollowsTheMixOfSerialAndHidEntriesAndTwoVcisAreAnError()
+        {
+            string home = Environment.GetEnvironmentVariable("HOME");
+            Environment.SetEnvironmentVariable("HOME", TestProcess.NewFolder());
+            try
+            {
+                Assert.Equal("NoVci", Detect());
+                Assert.Equal("Boot COM3", Detect("plug boot"));
+                Assert.Equal("Diagnosis COM3", Detect("plug diagnosis"));
+                Assert.Equal("PassthruSupposed COM5", Detect("unplug", "plug passthru COM5"));
+                Assert.Equal("TooMuchSerialPortVci", Detect("plug passthru COM6"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("HOME", home);
+            }
+        }
+
+        private static string Detect(params string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                Assert.Equal(0, TestProcess.RunMono(Path.Combine(TestProcess.OutputFolder, "Vci.exe"), command, 60000));
+            }
+            var results = new BlockingCollection<string>();
+            using (IVciDetector detector = VciDetectorFactory.CreateVciDetectorOnlyTxxCortex())
+            {
+                detector.VciDetected += vci => results.Add(vci.VciMode + " " + vci.ComPort);
+                detector.ErrorReceived += error => results.Add(error.ToString());
+                detector.StartDiscovery();
+                Assert.True(results.TryTake(out string result, 30000));
+                return result;
+            }
         }
     }
 }

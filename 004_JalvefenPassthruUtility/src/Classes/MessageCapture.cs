@@ -16,7 +16,7 @@ namespace Jalvefen.Passthru.Utility.Classes
         #region constructor
         public MessageCapture()
         {
-            CreateParams createParams = new CreateParams();
+            CreateParams createParams = new CreateParams() { Caption = string.Empty };
             CreateHandle(createParams);
         }
         #endregion
