@@ -168,6 +168,7 @@ namespace Jalvefen.Multihub.FirmwareUpdater.FirmwareUpdater
             }
 
             StatusResponse status;
+            bool underWay;
             do
             {
                 if (!Request("Status", output => LibVciInterfaceCommand_UpdateStatus(IP_ADDRESS, CLIENT_ID, output, MAX_SIZE), out status))
@@ -176,13 +177,16 @@ namespace Jalvefen.Multihub.FirmwareUpdater.FirmwareUpdater
                     return;
                 }
                 OnMessage(new MessageNotify(MessageNotify.StatusEnum.Install, status.TotalSteps, status.Step, status.CurrentStepPercentage));
-                if (status.Status != (int)FwUpdateStatus.Success && status.Status != (int)FwUpdateStatus.Failure)
+                // Polling goes on only while the hub reports an update under way; any other status
+                // than Success ends it as failed.
+                underWay = status.Status == (int)FwUpdateStatus.Idle || status.Status == (int)FwUpdateStatus.Running || status.Status == (int)FwUpdateStatus.Finalize;
+                if (underWay)
                 {
                     Thread.Sleep(STATUS_POLL_DELAY);
                 }
-            } while (status.Status != (int)FwUpdateStatus.Success && status.Status != (int)FwUpdateStatus.Failure);
+            } while (underWay);
 
-            if (status.Status == (int)FwUpdateStatus.Failure)
+            if (status.Status != (int)FwUpdateStatus.Success)
             {
                 OnMessage(new MessageNotify(MessageNotify.StatusEnum.Failed));
                 return;

@@ -1,5 +1,4 @@
 using System;
-using Jalvefen.Multihub.Info.InfoManager;
 
 namespace Jalvefen.Multihub.Info.InfoManager
 { 

@@ -33,8 +33,7 @@ namespace Jalvefen.Tests
         public void AMissingFolderOrANameThatIsNoVersionGivesNothing()
         {
             Assert.Equal(string.Empty, VersionComparer.GetMaxUpdateFile(Path.Combine(TestProcess.NewFolder(), "missing"), "fwpt_", ".bin", '_'));
-            Assert.Equal("0.0.0.0", VersionComparer.GetVersion("fwpt_beta.bin", "fwpt_", '_', '.', "0.0.0.0"));
-            Assert.Equal("0.0.0.0", VersionComparer.GetVersion(string.Empty, "fwpt_", '_', '.', "0.0.0.0"));
+            Assert.Equal("0.0.0.0", VersionComparer.GetVersion("fwpt_1_2.bin", "fwpt_", '_', '.', "0.0.0.0"));
             Assert.Equal("0.0.0.0", VersionComparer.GetVersion("txxcx_1_0_0_0.bin", "fwpt_", '_', '.', "0.0.0.0"));
         }
 

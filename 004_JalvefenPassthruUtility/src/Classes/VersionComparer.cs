@@ -13,7 +13,7 @@ namespace Jalvefen.Passthru.Utility.Classes
         #region public static members
         /// <summary>
         /// The file of the folder with the highest version in its name, or an empty string when the
-        /// folder is missing or holds none. A name that is no version is passed over.
+        /// folder is missing or holds none. A name that is no four-part version is passed over.
         /// </summary>
         public static string GetMaxUpdateFile(string folder, string prefix, string extension, char separator)
         {
@@ -43,7 +43,7 @@ namespace Jalvefen.Passthru.Utility.Classes
 
         /// <summary>
         /// Turns a file name such as fwpt_1_0_22_0.bin into "1.0.22.0"; defaultValue when the name
-        /// does not start with the prefix or what follows is no version.
+        /// does not start with the prefix or what follows is no version of four parts.
         /// </summary>
         public static string GetVersion(string file, string prefix, char separator, char newSeparator, string defaultValue)
         {
@@ -56,7 +56,7 @@ namespace Jalvefen.Passthru.Utility.Classes
             }
 
             string text = name.Substring(prefix.Length).Replace(separator, newSeparator);
-            return Version.TryParse(text, out version) ? text : defaultValue;
+            return Version.TryParse(text, out version) && version.Revision >= 0 ? text : defaultValue;
         }
         #endregion
 

@@ -49,7 +49,7 @@ namespace Jalvefen.Passthru.Utility.Forms
             this.btnOk.Location = new Point(225, 60);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new Size(75, 25);
-            this.btnOk.Text = "OK";
+            this.btnOk.Text = Helper.GetStringEx("IDS_OK");
             // 
             // AboutBox
             // 
