@@ -106,7 +106,7 @@ namespace Jalvefen.Passthru.Utility
             try
             {
                 Version versionToAdapt = new Version(version);
-                version = versionToAdapt.ToString(4);
+                version = new Version(versionToAdapt.Major, versionToAdapt.Minor, Math.Max(versionToAdapt.Build, 0), Math.Max(versionToAdapt.Revision, 0)).ToString();
                 return version;
             }
             catch

@@ -47,7 +47,7 @@ namespace Jalvefen.Passthru.Utility
                 return;
             }
 
-            myStreamWriter.Close();
+            myStreamWriter?.Close();
         }
 
         public static void Write(string message)

@@ -40,6 +40,7 @@ namespace Jalvefen.Passthru.Utility.Classes
             Registry.SetValue(key.Name + "\\Setup", "License", license, RegistryValueKind.DWord);
             Registry.SetValue(key.Name, "LogWrite", logWrite, RegistryValueKind.String);
             Registry.SetValue(key.Name, "LogWritePath", logWritePath, RegistryValueKind.String);
+            key.Close();
         }
         /// <summary>
         /// Compare LocalMachine and CurrentUser Register key values. If the values are not same, update
@@ -90,6 +91,7 @@ namespace Jalvefen.Passthru.Utility.Classes
                         Registry.SetValue(currentUserKey.Name, "LogWrite", logWrite);
                         Registry.SetValue(currentUserKey.Name, "LogWritePath", logWritePath);
                     }
+                    currentUserKey.Close();
                 }
                 else
                 {

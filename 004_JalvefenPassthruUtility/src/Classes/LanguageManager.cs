@@ -109,10 +109,10 @@ namespace Jalvefen.Passthru.Utility.Classes
 
             Log.Write(String.Format("(I) {0}, GetSetupLanguageFromRegistry(\"{1}\", {2})", TAG, registryKeyName, defaultLanguage));
             // Language must be a DWORD because of the int cast. defaultLanguage applies when the
-            // value is absent. registryKeyName must begin with a root key name such as
-            // HKEY_CURRENT_USER.
-            culture = new CultureInfo((int)Registry.GetValue(
-                    (registryKeyName + "\\Setup"), "Language", defaultLanguage));
+            // value or the Setup subkey is absent. registryKeyName must begin with a root key name
+            // such as HKEY_CURRENT_USER.
+            culture = new CultureInfo((int)(Registry.GetValue(
+                    (registryKeyName + "\\Setup"), "Language", defaultLanguage) ?? defaultLanguage));
 
             return culture;
         }

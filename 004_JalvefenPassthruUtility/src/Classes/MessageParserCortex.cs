@@ -73,12 +73,13 @@ namespace Jalvefen.Passthru.Utility.Classes
         }
 
         /// <summary>
-        /// Detaches from the capture window. Handle must not be read afterwards, since
-        /// messageCapture is then null.
+        /// Detaches from the capture window and destroys it. Handle must not be read afterwards,
+        /// since messageCapture is then null.
         /// </summary>
         public void Dispose()
         {
             messageCapture.MessageEvent -= new MessageCapture.MessageEventHandler(messageCapture_MessageEvent);
+            messageCapture.DestroyHandle();
             messageCapture = null;
             GC.SuppressFinalize(this);
         }

@@ -54,7 +54,10 @@ namespace Jalvefen.Passthru.Utility.Classes
 
         private static void Process_Exited(object sender, EventArgs e)
         {
-            OnExit((EXIT_CODES)((Process)sender).ExitCode);
+            using (Process process = (Process)sender)
+            {
+                OnExit((EXIT_CODES)process.ExitCode);
+            }
         }
 
         public static bool Start(string registryKeyName)

@@ -95,11 +95,11 @@ namespace Jalvefen.Passthru.Utility.Classes
             string betaDescription = String.Empty;
             StringBuilder sb = new StringBuilder();
 
-            // A missing SetupMajor or SetupMinor defaults to 0, giving "0.0". Both values must be
-            // DWORDs because of the int casts.
+            // A missing SetupMajor or SetupMinor, or a missing Setup subkey, defaults to 0, giving
+            // "0.0". Both values must be DWORDs because of the int casts.
             version = new Version(
-                            (int)Registry.GetValue((registryKeyName + "\\Setup"), "SetupMajor", 0),
-                            (int)Registry.GetValue((registryKeyName + "\\Setup"), "SetupMinor", 0)
+                            (int)(Registry.GetValue((registryKeyName + "\\Setup"), "SetupMajor", 0) ?? 0),
+                            (int)(Registry.GetValue((registryKeyName + "\\Setup"), "SetupMinor", 0) ?? 0)
                         );
             sb.Append(version.ToString(2));
             betaDescription = GetBetaDescription(GetBetaFilePath(registryKeyName));

@@ -110,7 +110,7 @@ namespace Jalvefen.Passthru.Utility.Classes
                 // success is assigned inside the condition, so after the loop it holds the result
                 // of the last call. currAttempt is compared before its increment, and each failure
                 // waits RETRY_SLEEP (2000 ms) before the next call.
-                while (((success = CortexUpdate(new StringBuilder(fileName), RESET_SLEEP, this.messageParser.Handle))==false) && (currAttempt++ <= MAX_COMMAND_ATTEMPTS))
+                while (((success = CortexUpdate(new StringBuilder(fileName), RESET_SLEEP, this.messageParser.Handle))==false) && (currAttempt++ < MAX_COMMAND_ATTEMPTS))
                 {
                     Log.Write(String.Format("(E) {0}, ... failed", TAG));
                     Thread.Sleep(RETRY_SLEEP);

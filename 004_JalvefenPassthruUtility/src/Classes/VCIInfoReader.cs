@@ -31,6 +31,7 @@ namespace Jalvefen.Passthru.Utility.Classes
         private Timer tmrTimeoutForVCIResponse = null;
         
         private int payloadState = 0;
+        private int payloadLength = 0;
         private byte[] payload;
         private int payloadIndex = 0;
 
@@ -132,12 +133,17 @@ namespace Jalvefen.Passthru.Utility.Classes
                             }
                             break;
                         case 1:
-                            // Length
-                            payload = new byte[b];
-                            payloadIndex = 0;
+                            // Length, high byte (0x00 in every request)
+                            payloadLength = b << 8;
                             payloadState = payloadState + 1;
                             break;
                         case 2:
+                            // Length, low byte
+                            payload = new byte[payloadLength | b];
+                            payloadIndex = 0;
+                            payloadState = payloadState + 1;
+                            break;
+                        case 3:
                             // Payload
                             payload[payloadIndex++] = b;
                             if (payloadIndex == payload.Length)
@@ -208,6 +214,8 @@ namespace Jalvefen.Passthru.Utility.Classes
             catch (Exception ex)
             {
                 Log.Write(string.Format("(E) {0}, {1}", this.TAG, ex.Message));
+                commands.Clear();
+                OnErrorReceived(VCIErrors.CatchException);
             }
         }
 
@@ -270,7 +278,7 @@ namespace Jalvefen.Passthru.Utility.Classes
             Handshake handshake = Handshake.None, 
             bool rtsEnabled = true)
         {
-            return Open(comPort, baudRate, parity, stopBits, dataBits, Handshake.None, rtsEnabled);
+            return Open(comPort, baudRate, parity, stopBits, dataBits, handshake, rtsEnabled);
         }
 
         public bool Open(string comPort, 
@@ -358,8 +366,11 @@ namespace Jalvefen.Passthru.Utility.Classes
 
         public async void GetAllVCIInfo(bool reset = false)
         {
-            var resetTask = Task.Factory.StartNew(() => { Reset(); });
-            await resetTask;
+            if (reset)
+            {
+                var resetTask = Task.Factory.StartNew(() => { Reset(); });
+                await resetTask;
+            }
             
             commands.Clear();
             commands.Enqueue(SERIAL_NUMBER_REQUEST);
@@ -394,6 +405,7 @@ namespace Jalvefen.Passthru.Utility.Classes
                 if (disposing)
                 {
                     Close();
+                    tmrTimeoutForVCIResponse?.Dispose();
                 }
 
                 disposed = true;

@@ -665,7 +665,7 @@ namespace Jalvefen.Passthru.Utility.Forms
                      // Exited is raised only when EnableRaisingEvents is true. The process is not
                      // waited for, so true means it was started, not that the copy finished.
                      process.EnableRaisingEvents = true;
-                     process.Exited += (sender, e) => { Log.Write(string.Format("(I) {0}, \"{1}\" exited", TAG, fileName)); };
+                     process.Exited += (sender, e) => { Log.Write(string.Format("(I) {0}, \"{1}\" exited", TAG, fileName)); process.Dispose(); };
                      process.StartInfo = psi;
                      process.Start();
                   }
@@ -737,8 +737,10 @@ namespace Jalvefen.Passthru.Utility.Forms
                         // "C:\Prog\X\data\autodia\firmware".
                         firmwarePathes.Add(string.Format(@"{0}{1}\data\autodia\firmware", basepath, s));
                      }
+                     k.Close();
                   }
                }
+               regKey.Close();
             }
          }
          catch (Exception ex)

@@ -105,6 +105,13 @@ namespace Jalvefen.Passthru.Utility.Forms
     {
       Log.Write(string.Format("(I) {0}, ChkBetaTester_CheckedChanged(...)", TAG));
 
+      // A box set to the stored value, as ShowSettings does, is no user's choice: nothing is
+      // written or asked.
+      if (chkBetaTester.Checked == BetaTester.IsBetaTester())
+      {
+        return;
+      }
+
       // Subscribers are told, and the update offered, only when the store reports success.
       if (BetaTester.SetBetaTester(PublicMembers.CurrentPassthruDevice.RegistryKeyName, chkBetaTester.Checked))
       {
@@ -154,7 +161,8 @@ namespace Jalvefen.Passthru.Utility.Forms
       Helper.SetLinkLabelColor(llblCheckForUpdates);
 
       // Attached here rather than in the designer, so building the form raises nothing. Later
-      // changes of Checked from code, as in ShowSettings, do raise it.
+      // changes of Checked from code, as in ShowSettings, do raise it; the handler then finds the
+      // stored value and does nothing.
       chkBetaTester.CheckedChanged += ChkBetaTester_CheckedChanged;
     }
 
@@ -212,8 +220,8 @@ namespace Jalvefen.Passthru.Utility.Forms
     {
       Log.Write(string.Format("(I) {0}, ShowSettings()", TAG));
 
-      // If the stored value differs from the box, this runs the CheckedChanged handler, which
-      // writes the value back and may offer an update.
+      // If the stored value differs from the box, this raises CheckedChanged, whose handler
+      // finds the stored value and neither writes it back nor offers an update.
       chkBetaTester.Checked = BetaTester.IsBetaTester();
     }
 

@@ -99,7 +99,7 @@ namespace Jalvefen.Passthru.Utility.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("232, 17, 35")]
+        [global::System.Configuration.DefaultSettingValueAttribute("233, 233, 233")]
         public global::System.Drawing.Color AlternateRowColor {
             get {
                 return ((global::System.Drawing.Color)(this["AlternateRowColor"]));
