@@ -22,6 +22,7 @@ namespace Jalvefen.Passthru.VciDetector
 		const int COMPARER_COUNTER = 3;
 
 		Timer tmrDiscoveryVci;
+		bool discoveryStarted = false;
 		int comparerCounter = 0;
 
 		List<VciInfo> bootVci = new List<VciInfo>();
@@ -137,7 +138,7 @@ namespace Jalvefen.Passthru.VciDetector
 				{
 					Console.WriteLine($"counter {comparerCounter}, wait some time, then return False");
 
-					Task.Run(() => { System.Threading.Thread.Sleep(DISCOVERY_INTERVAL); }).Wait();
+					System.Threading.Thread.Sleep(DISCOVERY_INTERVAL);
 					return false;
 				}
 			}
@@ -198,9 +199,17 @@ namespace Jalvefen.Passthru.VciDetector
 			serialPortVci = GetVciSerialPort(vciSerialPortFilter);
 			hidVci = GetVciHid(vciHidFilter);
 
-			ManageVciList();
+			// Events are raised only once the lists have stayed the same for COMPARER_COUNTER
+			// scans.
+			if (VciListAreStable())
+				ManageVciList();
 
-			tmrDiscoveryVci.Change(DISCOVERY_INTERVAL, DISCOVERY_INTERVAL);
+			// A stop that came during the scan keeps the timer halted.
+			lock (tmrDiscoveryVci)
+			{
+				if (discoveryStarted)
+					tmrDiscoveryVci.Change(DISCOVERY_INTERVAL, DISCOVERY_INTERVAL);
+			}
 		}
 
 		private void ManageVciList ()
@@ -396,6 +405,7 @@ namespace Jalvefen.Passthru.VciDetector
                     }
 
                     vciInfoCollection.Add(vciInfo);
+                    obj.Dispose();
                 }
 
 
@@ -407,6 +417,11 @@ namespace Jalvefen.Passthru.VciDetector
             catch (Exception ex)
             {
                 Console.WriteLine("{0}", ex.Message);
+            }
+            finally
+            {
+                objCol?.Dispose();
+                searcher?.Dispose();
             }
 
             return vciInfoCollection;
@@ -429,7 +444,11 @@ namespace Jalvefen.Passthru.VciDetector
 				tmrDiscoveryVci = new Timer(Discovery, null, Timeout.Infinite, Timeout.Infinite);
 			}
 
-			tmrDiscoveryVci.Change(DISCOVERY_INTERVAL, DISCOVERY_INTERVAL);
+			lock (tmrDiscoveryVci)
+			{
+				discoveryStarted = true;
+				tmrDiscoveryVci.Change(DISCOVERY_INTERVAL, DISCOVERY_INTERVAL);
+			}
 		}
 
 		/// <summary>
@@ -441,7 +460,11 @@ namespace Jalvefen.Passthru.VciDetector
 			if (tmrDiscoveryVci == null)
 				return;
 
-			tmrDiscoveryVci.Change(Timeout.Infinite, Timeout.Infinite);
+			lock (tmrDiscoveryVci)
+			{
+				discoveryStarted = false;
+				tmrDiscoveryVci.Change(Timeout.Infinite, Timeout.Infinite);
+			}
 		}
 
 

@@ -132,8 +132,8 @@ namespace Jalvefen.Passthru.VciDetector
 			if (this.GetType() != other.GetType())
 				return false;
 
-			// HardwareID is compared element by element and in order.
-			return (this.Name == other.Name) && (this.ComPort == other.ComPort) && (this.HardwareID.SequenceEqual(other.HardwareID));
+			// HardwareID is compared element by element and in order; a null list counts as empty.
+			return (this.Name == other.Name) && (this.ComPort == other.ComPort) && (this.HardwareID ?? Enumerable.Empty<string>()).SequenceEqual(other.HardwareID ?? Enumerable.Empty<string>());
 		}
 
 		/// <summary>
@@ -182,7 +182,8 @@ namespace Jalvefen.Passthru.VciDetector
 		/// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
 		public override Int32 GetHashCode()
 		{
-			return Name.GetHashCode() ^ ComPort.GetHashCode() ^ HardwareID.GetHashCode();
+			// Built from the same content as Equals, so equal instances hash alike.
+			return (Name?.GetHashCode() ?? 0) ^ (ComPort?.GetHashCode() ?? 0) ^ string.Join(",", HardwareID ?? Enumerable.Empty<string>()).GetHashCode();
 		}
 		#endregion Equatable
 

@@ -2,7 +2,8 @@
  * STAND-IN for the types of System.Management (WMI) that VciDetector uses, which Mono does not implement.
  * A searcher answers "SELECT * FROM Win32_PnPEntity [WHERE ...]" from the devices that `Vci.exe plug` has
  * plugged (PluggedDevices.cs): the WHERE clause is evaluated for each of them, with LIKE ('%', '_' and
- * '[...]'), AND, OR and parentheses, ignoring case as WMI does.
+ * '[...]'), AND, OR and parentheses, ignoring case as WMI does. Dispose releases nothing: the stand-in holds
+ * no WMI handles.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +21,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly Dictionary<string, object> properties;
 
@@ -30,9 +31,13 @@ namespace System.Management
         }
 
         public object this[string propertyName] => properties.TryGetValue(propertyName, out object value) ? value : null;
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -42,9 +47,13 @@ namespace System.Management
         }
 
         public IEnumerator GetEnumerator() => objects.GetEnumerator();
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
         private List<string> tokens;
@@ -171,6 +180,10 @@ namespace System.Management
                 }
             }
             return regex.Append('$').ToString();
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using Jalvefen.Passthru.VciDetector;
 using Xunit;
@@ -21,6 +22,9 @@ namespace Jalvefen.Tests
             Assert.True(a != otherPort);
             Assert.False(a.Equals(otherHardware));
             Assert.False(a.Equals(null));
+            Assert.Equal(a.GetHashCode(), sameDevice.GetHashCode());
+            Assert.True(new VciInfo().Equals(new VciInfo()));
+            Assert.Equal(new VciInfo().GetHashCode(), new VciInfo().GetHashCode());
         }
 
         [Theory]
@@ -47,7 +51,8 @@ namespace Jalvefen.Tests
 
         /// <summary>
         /// The detector as the Utility makes it, over the devices that the VCI stand-in plugs in a
-        /// home of the test's own.
+        /// home of the test's own. It reports only once the devices have stayed the same for
+        /// three scans, 2.5 s apart.
         /// </summary>
         [Fact]
         public void TheModeFollowsTheMixOfSerialAndHidEntriesAndTwoVcisAreAnError()
@@ -79,8 +84,10 @@ namespace Jalvefen.Tests
             {
                 detector.VciDetected += vci => results.Add(vci.VciMode + " " + vci.ComPort);
                 detector.ErrorReceived += error => results.Add(error.ToString());
+                Stopwatch watch = Stopwatch.StartNew();
                 detector.StartDiscovery();
-                Assert.True(results.TryTake(out string result, 30000));
+                Assert.True(results.TryTake(out string result, 60000));
+                Assert.True(watch.ElapsedMilliseconds >= 3 * 2500, result + " after " + watch.ElapsedMilliseconds + " ms");
                 return result;
             }
         }
