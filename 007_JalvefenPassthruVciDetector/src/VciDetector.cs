@@ -2,7 +2,6 @@ using System;
 using System.Management;
 using System.Collections.Generic;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Linq;
 
 namespace Jalvefen.Passthru.VciDetector
